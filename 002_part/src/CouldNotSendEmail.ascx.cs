@@ -1,0 +1,5 @@
+using StudyTrax.Web.UI.Core.UserControls;
+
+public partial class Errors_Controls_CouldNotSendEmail : BaseErrorHandler
+{
+}
