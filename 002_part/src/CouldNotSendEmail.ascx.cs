@@ -1,5 +1,0 @@
-using StudyTrax.Web.UI.Core.UserControls;
-
-public partial class Errors_Controls_CouldNotSendEmail : BaseErrorHandler
-{
-}

@@ -1,0 +1,1 @@
+<%@ Page Inherits="Errors_Error" %>

@@ -1,0 +1,26 @@
+using System.IO;
+using System.Web;
+using System.Xml.Serialization;
+
+namespace StudyTrax.Data
+{
+    /// <summary>
+    /// The site's data: one XML file in App_Data, read and written whole by the managers.
+    /// </summary>
+    public class DataStore
+    {
+        public static string Folder = HttpRuntime.AppDomainAppPath + "App_Data";
+
+        private static readonly XmlSerializer Serializer = new XmlSerializer(typeof(DataStore));
+
+        public static DataStore Load()
+        {
+            using (Stream stream = File.OpenRead(Path.Combine(Folder, "Data.xml"))) return (DataStore)Serializer.Deserialize(stream);
+        }
+
+        public void Save()
+        {
+            using (Stream stream = File.Create(Path.Combine(Folder, "Data.xml"))) Serializer.Serialize(stream, this);
+        }
+    }
+}

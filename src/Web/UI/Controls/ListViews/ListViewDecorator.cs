@@ -1,0 +1,8 @@
+using System.Web.UI.WebControls;
+
+namespace StudyTrax.Web.UI.Controls.ListViews
+{
+    public class ListViewDecorator : ListView
+    {
+    }
+}
