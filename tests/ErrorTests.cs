@@ -1,5 +1,4 @@
 using System;
-using System.Net.Http;
 using StudyTrax.Common.Core.Exceptions;
 using StudyTrax.Common.Core.Validation;
 using Xunit;
@@ -16,15 +15,10 @@ public class ErrorTests
         }
     }
 
-    public static string Get(string path)
-    {
-        return new HttpClient().GetStringAsync(Environment.GetEnvironmentVariable("SITE_URL") + path).Result;
-    }
-
     [Fact]
     public void NamedScreenShowsItsText()
     {
-        Assert.Contains("No SMTP server", Get("/Errors/Error.aspx?handler=NoSmtpServer"));
+        Assert.Contains("No SMTP server", Site.Get("/Errors/Error.aspx?handler=NoSmtpServer"));
     }
 
     [Fact]

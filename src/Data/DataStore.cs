@@ -1,6 +1,9 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Web;
 using System.Xml.Serialization;
+using StudyTrax.Business.ProjectsNS;
+using StudyTrax.Business.Workspaces;
 
 namespace StudyTrax.Data
 {
@@ -10,6 +13,9 @@ namespace StudyTrax.Data
     public class DataStore
     {
         public static string Folder = HttpRuntime.AppDomainAppPath + "App_Data";
+
+        public List<Project> Projects { get; } = new List<Project>();
+        public List<WorkspaceProject> WorkspaceProjects { get; } = new List<WorkspaceProject>();
 
         private static readonly XmlSerializer Serializer = new XmlSerializer(typeof(DataStore));
 

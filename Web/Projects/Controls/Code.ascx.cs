@@ -3,6 +3,9 @@ using StudyTrax.Web.UI.Core.UserControls;
 
 public partial class Projects_Controls_Code :
     UpdateEntityUserControl<Project> {
+    protected global::StudyTrax.Web.UI.Controls.Input.Generic.TextArea DataEntryCss;
+    protected global::StudyTrax.Web.UI.Controls.Input.Generic.TextArea DataEntryScript;
+
     protected global::System.Web.Profile.DefaultProfile Profile {
         get {
             return ((global::System.Web.Profile.DefaultProfile)(this.Context.Profile));

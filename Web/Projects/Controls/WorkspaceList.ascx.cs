@@ -11,6 +11,8 @@ public partial class Projects_Controls_WorkspaceList :
         return this.ListView;
     }
 
+    protected global::StudyTrax.Web.UI.Controls.ListViews.ListViewDecorator ListView;
+
     protected global::System.Web.Profile.DefaultProfile Profile {
         get {
             return ((global::System.Web.Profile.DefaultProfile)(this.Context.Profile));

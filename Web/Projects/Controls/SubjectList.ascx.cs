@@ -4,6 +4,8 @@ using StudyTrax.Web.UI.Core;
 
 public partial class Projects_Controls_SubjectList :
     ListUserControl<SubjectSearchResult> {
+    protected global::StudyTrax.Web.UI.Controls.ListViews.ListViewDecorator ListView;
+
     /// <summary>
     /// The cast holds only while the site uses the default profile provider; a custom profile type
     /// would throw here.

@@ -3,6 +3,20 @@ using StudyTrax.Web.UI.Core.UserControls;
 
 public partial class Projects_Controls_Features :
     UpdateEntityUserControl<Project> {
+    protected global::System.Web.UI.WebControls.CheckBox AllowSecondaryEncounter;
+    protected global::System.Web.UI.WebControls.CheckBox AllowSubjectsToLogin;
+    protected global::System.Web.UI.WebControls.CheckBox AllowSubjectsAccessToFormHistory;
+    protected global::System.Web.UI.WebControls.CheckBox AllowSubjectsToEditPastForms;
+    protected global::System.Web.UI.WebControls.CheckBox AllowSubjectsToTurnOffNotifications;
+    protected global::System.Web.UI.WebControls.CheckBox AreSubjectsScreened;
+    protected global::System.Web.UI.WebControls.CheckBox IsMedicationInfoShown;
+    protected global::System.Web.UI.WebControls.CheckBox IsAdverseEventInfoShown;
+    protected global::System.Web.UI.WebControls.CheckBox UseChangeReason;
+    protected global::System.Web.UI.WebControls.CheckBox UseRandomization;
+    protected global::System.Web.UI.WebControls.CheckBox UseVersioning;
+    protected global::System.Web.UI.WebControls.CheckBox UseElectronicSignatures;
+    protected global::StudyTrax.Web.UI.Controls.Input.Generic.TextBox NameForSubjectDataEntry;
+
     protected global::System.Web.Profile.DefaultProfile Profile {
         get {
             return ((global::System.Web.Profile.DefaultProfile)(this.Context.Profile));

@@ -16,6 +16,8 @@ public partial class Projects_Controls_List : ListUserControl<ProjectDataSet.Pro
 		return ListView;
 	}
 
+	protected global::StudyTrax.Web.UI.Controls.ListViews.ListViewDecorator ListView;
+
 	/// <summary>
 	/// The cast holds only while the site uses the default profile provider; a custom profile type
 	/// would throw here.

@@ -15,6 +15,8 @@ public partial class Projects_Controls_Checklist :
         this.ListView.DataBind();
     }
 
+    protected global::StudyTrax.Web.UI.Controls.ListViews.ListViewDecorator ListView;
+
     protected global::System.Web.Profile.DefaultProfile Profile {
         get {
             return ((global::System.Web.Profile.DefaultProfile)(this.Context.Profile));

@@ -1,0 +1,16 @@
+using System.Web.UI.WebControls;
+
+namespace StudyTrax.Web.UI.Controls.Input.Generic
+{
+    public class TextBox : System.Web.UI.WebControls.TextBox
+    {
+    }
+
+    public class TextArea : TextBox
+    {
+        public TextArea()
+        {
+            TextMode = TextBoxMode.MultiLine;
+        }
+    }
+}
