@@ -1,5 +1,4 @@
 using System.IO;
-using System.Net.Http;
 using StudyTrax.Business.Imports.SubjectData;
 using StudyTrax.Business.ProjectsNS;
 using StudyTrax.Business.Subjects;
@@ -26,13 +25,8 @@ public class ProjectTests
     [Fact]
     public void SaveStoresSettingsAndDropsSignaturesWithoutVersioning()
     {
-        string page = Site.Post("/Projects/Project.aspx?projectId=2", new MultipartFormDataContent
-        {
-            { new StringContent("on"), "Features$UseElectronicSignatures" },
-            { new StringContent("on"), "Features$AreSubjectsScreened" },
-            { new StringContent(""), "Code$DataEntryCss" },
-            { new StringContent("Save"), "Save" }
-        });
+        string page = Site.Post("/Projects/Project.aspx?projectId=2",
+            "Features$UseElectronicSignatures=on&Features$AreSubjectsScreened=on&Code$DataEntryCss=&Save=Save");
         Assert.Contains("Signatures\" />", page);
         Assert.Contains("<li>Subjects are screened, but the project has no screening interval.</li>", page);
         Assert.DoesNotContain("navy", page);
@@ -48,11 +42,7 @@ public class ProjectTests
     [Fact]
     public void ImportShowsPlanOfUploadedFile()
     {
-        string page = Site.Post("/Projects/Import.aspx?projectId=1", new MultipartFormDataContent
-        {
-            { new StringContent("code,kg\nH001,70\nH009,80\n"), "File", "data.csv" },
-            { new StringContent("Upload"), "Upload" }
-        });
+        string page = Site.Post("/Projects/Import.aspx?projectId=1", "Upload=Upload", "code,kg\nH001,70\nH009,80\n");
         Assert.Contains("add: 1</p>", page);
         Assert.Contains("import: 2</p>", page);
     }

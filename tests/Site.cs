@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Net;
 using System.Net.Http;
 using System.Text.RegularExpressions;
 
@@ -16,12 +18,23 @@ public static class Site
     }
 
     /// <summary>
-    /// Posts the form back with the page's hidden fields.
+    /// Posts the page's form back: its inputs as the page shows them, then the given fields ("name=value&amp;...")
+    /// and the file, if any, as "File".
     /// </summary>
-    public static string Post(string path, MultipartFormDataContent form)
+    public static string Post(string path, string fields, string file = null)
     {
-        foreach (Match m in Regex.Matches(Get(path), "name=\"(__\\w+)\" id=\"\\w+\" value=\"([^\"]*)\""))
-            form.Add(new StringContent(m.Groups[2].Value), m.Groups[1].Value);
+        var values = new Dictionary<string, string>();
+        foreach (Match input in Regex.Matches(Get(path), "<input ([^>]*)>"))
+        {
+            string tag = input.Groups[1].Value;
+            string type = Regex.Match(tag, "type=\"(\\w+)").Groups[1].Value;
+            if (type == "submit" || type == "checkbox" && !tag.Contains("checked")) continue;
+            values[Regex.Match(tag, "name=\"([^\"]*)").Groups[1].Value] = WebUtility.HtmlDecode(Regex.Match(tag, "value=\"([^\"]*)").Groups[1].Value);
+        }
+        foreach (string field in fields.Split('&')) values[field.Split('=')[0]] = field.Split('=')[1];
+        var form = new MultipartFormDataContent();
+        foreach (var value in values) form.Add(new StringContent(value.Value), value.Key);
+        if (file != null) form.Add(new StringContent(file), "File", "data.csv");
         return Client.PostAsync(Url + path, form).Result.Content.ReadAsStringAsync().Result;
     }
 }

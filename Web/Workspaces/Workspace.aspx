@@ -1,3 +1,4 @@
 <%@ Page Inherits="Workspaces_Workspace" %>
 <%@ Register TagPrefix="p" TagName="WorkspaceList" Src="~/Projects/Controls/WorkspaceList.ascx" %>
-<html><body><p:WorkspaceList ID="WorkspaceList" runat="server" /></body></html>
+<%@ Register TagPrefix="p" TagName="ChartList" Src="~/Charts/Controls/List.ascx" %>
+<html><body><p:WorkspaceList ID="WorkspaceList" runat="server" /><p:ChartList ID="ChartList" runat="server" /></body></html>

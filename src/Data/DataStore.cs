@@ -16,6 +16,8 @@ namespace StudyTrax.Data
 
         public List<Project> Projects { get; } = new List<Project>();
         public List<WorkspaceProject> WorkspaceProjects { get; } = new List<WorkspaceProject>();
+        public List<DataViewDefinitionForDisplay> DataViews { get; } = new List<DataViewDefinitionForDisplay>();
+        public List<ChartDefinition> ChartDefinitions { get; } = new List<ChartDefinition>();
 
         private static readonly XmlSerializer Serializer = new XmlSerializer(typeof(DataStore));
 

@@ -59,14 +59,14 @@ namespace StudyTrax.Web.UI.Core.CachedData
             return loader.Method.GetParameters().Select(p => Parameters[p.Name]).ToArray();
         }
 
-        private string GetKey(Delegate loader)
+        private object GetKey(Delegate loader)
         {
-            return loader.Method + "(" + string.Join(",", GetArguments(loader)) + ")";
+            return Tuple.Create(loader.Method, string.Join(",", GetArguments(loader)));
         }
 
         private object Load(Delegate loader)
         {
-            string key = GetKey(loader);
+            object key = GetKey(loader);
             if (!_cache.ContainsKey(key)) _cache[key] = loader.DynamicInvoke(GetArguments(loader));
             return _cache[key];
         }

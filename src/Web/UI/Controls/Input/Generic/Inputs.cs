@@ -13,4 +13,8 @@ namespace StudyTrax.Web.UI.Controls.Input.Generic
             TextMode = TextBoxMode.MultiLine;
         }
     }
+
+    public class ValidationSummary : System.Web.UI.WebControls.ValidationSummary
+    {
+    }
 }

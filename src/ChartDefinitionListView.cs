@@ -1,0 +1,5 @@
+using StudyTrax.Web.UI.Controls.ListViews;
+
+public class ChartDefinitionListView : ListViewDecorator
+{
+}
