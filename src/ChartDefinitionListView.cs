@@ -1,5 +1,4 @@
 using StudyTrax.Web.UI.Controls.ListViews;
 
-public class ChartDefinitionListView : ListViewDecorator
-{
+public class ChartDefinitionListView : ListViewDecorator {
 }

@@ -5,21 +5,16 @@ using System.Web.UI.WebControls;
 using StudyTrax.Business.Imports.SubjectData;
 using StudyTrax.Business.ProjectsNS;
 
-/// <summary>
-/// Shows what importing the uploaded CSV file of subject data into the project would do.
-/// </summary>
-public class Projects_Import : Page
-{
-    protected FileUpload File;
-    protected Projects_Controls_ImportDataActionPlan ActionPlan;
+public class Projects_Import : Page {
+	protected FileUpload File;
+	protected Projects_Controls_ImportDataActionPlan ActionPlan;
 
-    protected void Page_Load(object sender, EventArgs e)
-    {
-        Project project = ProjectManager.GetProject(int.Parse(Request.QueryString["projectId"]));
-        if (!IsPostBack) return;
-        var manager = new SubjectDataImportManager(project);
-        ActionPlan.Entity = manager.CreateActionPlan(new StreamReader(File.FileContent));
-        ActionPlan.Visible = true;
-        ActionPlan.DataBind();
-    }
+	protected void Page_Load(object sender, EventArgs e) {
+		Project project = ProjectManager.GetProject(int.Parse(Request.QueryString["projectId"]));
+		if (!IsPostBack) return;
+		var manager = new SubjectDataImportManager(project);
+		ActionPlan.Entity = manager.CreateActionPlan(new StreamReader(File.FileContent));
+		ActionPlan.Visible = true;
+		ActionPlan.DataBind();
+	}
 }

@@ -2,23 +2,17 @@ using System.Web.UI;
 using StudyTrax.Business.Workspaces;
 using StudyTrax.Common.Core;
 
-/// <summary>
-/// Picks a font: its name, size and whether it is bold.
-/// </summary>
-public class FontInfoSelector : UserControl
-{
-    protected System.Web.UI.WebControls.TextBox FontName;
-    protected System.Web.UI.WebControls.TextBox FontSize;
-    protected System.Web.UI.WebControls.CheckBox Bold;
+public class FontInfoSelector : UserControl {
+	protected System.Web.UI.WebControls.TextBox FontName;
+	protected System.Web.UI.WebControls.TextBox FontSize;
+	protected System.Web.UI.WebControls.CheckBox Bold;
 
-    public FontInfo FontInfo
-    {
-        get { return new FontInfo { Name = FontName.Text, Size = TypeConvert.ChangeType<int>(FontSize.Text), Bold = Bold.Checked }; }
-        set
-        {
-            FontName.Text = value.Name;
-            FontSize.Text = value.Size.ToString();
-            Bold.Checked = value.Bold;
-        }
-    }
+	public FontInfo FontInfo {
+		get { return new FontInfo { Name = FontName.Text, Size = TypeConvert.ChangeType<int>(FontSize.Text), Bold = Bold.Checked }; }
+		set {
+			FontName.Text = value.Name;
+			FontSize.Text = value.Size.ToString();
+			Bold.Checked = value.Bold;
+		}
+	}
 }

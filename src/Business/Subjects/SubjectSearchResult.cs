@@ -1,12 +1,8 @@
-namespace StudyTrax.Business.Subjects
-{
-    public class SubjectSearchResult
-    {
-        public string SubjectCode { get; set; }
+namespace StudyTrax.Business.Subjects {
+	public class SubjectSearchResult {
+		public string SubjectCode { get; set; }
 
-        /// <summary>
-        /// Screened, Enrolled or Withdrawn.
-        /// </summary>
-        public string Status { get; set; }
-    }
+		// Screened, Enrolled or Withdrawn.
+		public string Status { get; set; }
+	}
 }

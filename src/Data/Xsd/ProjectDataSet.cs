@@ -1,43 +1,25 @@
-using System;
 using System.Data;
 
-namespace StudyTrax.Data.Xsd
-{
-    public class ProjectDataSet : DataSet
-    {
-        public class ProjectDataTable : TypedTableBase<ProjectRow>
-        {
-            public ProjectDataTable()
-            {
-                TableName = "Project";
-                Columns.Add("ID", typeof(int));
-                Columns.Add("Name", typeof(string));
-            }
+namespace StudyTrax.Data.Xsd {
+	public class ProjectDataSet : DataSet {
+		public class ProjectDataTable : TypedTableBase<ProjectRow> {
+			public ProjectDataTable() {
+				TableName = "Project";
+				Columns.Add("ID", typeof(int));
+				Columns.Add("Name", typeof(string));
+			}
 
-            public void AddProjectRow(int id, string name)
-            {
-                Rows.Add(id, name);
-            }
+			protected override DataRow NewRowFromBuilder(DataRowBuilder builder) {
+				return new ProjectRow(builder);
+			}
+		}
 
-            protected override Type GetRowType()
-            {
-                return typeof(ProjectRow);
-            }
+		public class ProjectRow : DataRow {
+			internal ProjectRow(DataRowBuilder builder) : base(builder) {
+			}
 
-            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
-            {
-                return new ProjectRow(builder);
-            }
-        }
-
-        public class ProjectRow : DataRow
-        {
-            internal ProjectRow(DataRowBuilder builder) : base(builder)
-            {
-            }
-
-            public int ID { get { return (int)this["ID"]; } }
-            public string Name { get { return (string)this["Name"]; } }
-        }
-    }
+			public int ID { get { return (int)this["ID"]; } }
+			public string Name { get { return (string)this["Name"]; } }
+		}
+	}
 }

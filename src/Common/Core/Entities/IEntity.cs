@@ -1,11 +1,6 @@
-namespace StudyTrax.Common.Core.Entities
-{
-    /// <summary>
-    /// An entity that a list offers by its name.
-    /// </summary>
-    public interface IEntity
-    {
-        int ID { get; }
-        string Name { get; }
-    }
+namespace StudyTrax.Common.Core.Entities {
+	public interface IEntity {
+		int ID { get; }
+		string Name { get; }
+	}
 }

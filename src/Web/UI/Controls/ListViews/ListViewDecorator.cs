@@ -1,8 +1,6 @@
 using System.Web.UI.WebControls;
 
-namespace StudyTrax.Web.UI.Controls.ListViews
-{
-    public class ListViewDecorator : ListView
-    {
-    }
+namespace StudyTrax.Web.UI.Controls.ListViews {
+	public class ListViewDecorator : ListView {
+	}
 }

@@ -2,25 +2,18 @@ using System;
 using System.Web.UI;
 using StudyTrax.Web.UI.Core.CachedData;
 
-namespace StudyTrax.Web.UI.Core.UserControls
-{
-    public class BaseErrorHandler : UserControl
-    {
-        public Exception Exception { get; set; }
-    }
+namespace StudyTrax.Web.UI.Core.UserControls {
+	public class BaseErrorHandler : UserControl {
+		public Exception Exception { get; set; }
+	}
 
-    public class EntityUserControl<T> : UserControl
-    {
-        public T Entity { get; set; }
-        protected SessionManager SessionManager { get { return ContextManager.Current.SessionManager; } }
-        protected DataCache DataCache { get { return SessionManager.DataCache; } }
-    }
+	public class EntityUserControl<T> : UserControl {
+		public T Entity { get; set; }
+		protected SessionManager SessionManager { get { return ContextManager.Current.SessionManager; } }
+		protected DataCache DataCache { get { return SessionManager.DataCache; } }
+	}
 
-    public abstract class UpdateEntityUserControl<T> : EntityUserControl<T>
-    {
-        /// <summary>
-        /// Copies the form onto the entity; storing it is left to the page.
-        /// </summary>
-        public abstract void Save();
-    }
+	public abstract class UpdateEntityUserControl<T> : EntityUserControl<T> {
+		public abstract void Save();
+	}
 }

@@ -1,0 +1,13 @@
+using System;
+using System.Xml.Serialization;
+
+namespace StudyTrax.Common.Core.DataTypes {
+	public struct Identity {
+		[XmlText]
+		public Guid Value;
+
+		public override string ToString() {
+			return Value.ToString();
+		}
+	}
+}

@@ -1,0 +1,6 @@
+namespace StudyTrax.Common.Core.Enums {
+	public enum VariableGroupCategory {
+		Subject,
+		Visit
+	}
+}
