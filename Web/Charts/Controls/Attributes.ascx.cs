@@ -19,10 +19,9 @@ public partial class Charts_Controls_Attributes : UpdateEntityUserControl<ChartD
         {
             // The loader reads the workspace id from the cache parameters, so it must be set
             // before the lookup below.
-            SessionManager.DataCache.Parameters[(object)"workspaceId"]=(object)Entity.WorkspaceId;
+            SessionManager.DataCache.Parameters["workspaceId"]=Entity.WorkspaceId;
 
-            List<IEntity> result = DataCache.GetCachedObject<int, List<DataViewDefinitionForDisplay>>(WorkspaceDataLoaders.DataViewList).Cast<IEntity>().ToList();
-            return result;
+            return DataCache.GetCachedObject<int, List<DataViewDefinitionForDisplay>>(WorkspaceDataLoaders.DataViewList).Cast<IEntity>().ToList();
         }
     }
 
