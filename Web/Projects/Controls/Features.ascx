@@ -1,5 +1,5 @@
 <%@ Control Inherits="Projects_Controls_Features" %>
-<asp:CheckBox ID="AllowSecondaryEncounter" runat="server" Text="AllowSecondaryEncounter" Checked='<%# Entity.AllowDoubleDataEntry %>' /><br />
+<asp:CheckBox ID="AllowDoubleDataEntry" runat="server" Text="AllowSecondaryEncounter" Checked='<%# Entity.AllowDoubleDataEntry %>' /><br />
 <asp:CheckBox ID="AllowSubjectsToLogin" runat="server" Text="AllowSubjectsToLogin" Checked='<%# Entity.AllowSubjectsToLogin %>' /><br />
 <asp:CheckBox ID="AllowSubjectsAccessToFormHistory" runat="server" Text="AllowSubjectsAccessToFormHistory" Checked='<%# Entity.AllowSubjectsAccessToFormHistory %>' /><br />
 <asp:CheckBox ID="AllowSubjectsToEditPastForms" runat="server" Text="AllowSubjectsToEditPastForms" Checked='<%# Entity.AllowSubjectsToEditPastForms %>' /><br />

@@ -3,7 +3,7 @@ using StudyTrax.Web.UI.Core.UserControls;
 
 public partial class Projects_Controls_Features :
     UpdateEntityUserControl<Project> {
-    protected global::System.Web.UI.WebControls.CheckBox AllowSecondaryEncounter;
+    protected global::System.Web.UI.WebControls.CheckBox AllowDoubleDataEntry;
     protected global::System.Web.UI.WebControls.CheckBox AllowSubjectsToLogin;
     protected global::System.Web.UI.WebControls.CheckBox AllowSubjectsAccessToFormHistory;
     protected global::System.Web.UI.WebControls.CheckBox AllowSubjectsToEditPastForms;
@@ -46,7 +46,7 @@ public partial class Projects_Controls_Features :
     public override void Save() {
         Project project = this.Entity;
 
-        project.AllowDoubleDataEntry = this.AllowSecondaryEncounter.Checked;
+        project.AllowDoubleDataEntry = this.AllowDoubleDataEntry.Checked;
         project.AllowSubjectsToLogin = this.AllowSubjectsToLogin.Checked;
         project.AllowSubjectsAccessToFormHistory =
             this.AllowSubjectsAccessToFormHistory.Checked;
