@@ -227,7 +227,7 @@ public class SilverlightClientService
 
     private static IList<ValidationMessage> GetValidationMessages(Variable originalVariable, SLCVariable slcVariable)
     {
-        VariableType variableType = VariableType.GetByInt((int)slcVariable.VariableType);
+        VariableType variableType = VariableType.GetByInt(slcVariable.VariableType);
         string variableLength = slcVariable.Length == null ? "" : slcVariable.Length.Value.ToString();
         return VariableValidator.GetValidationMessages(originalVariable, slcVariable.DataExportName, variableType,variableLength, slcVariable.DefaultValue, slcVariable.MinValue, slcVariable.MaxValue);
     }
